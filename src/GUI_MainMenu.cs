@@ -3,6 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public partial class GUI_MainMenu : MonoBehaviour {
     
+    public GUISkin guiSkin;
+    public Texture Title, Menu;
+    public GameObject help;
+    string startCaption;
+    
     void Start () {
         startCaption="START";
         // Keeps the screen from dimming or sleeping while the menu is idle.

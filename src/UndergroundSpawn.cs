@@ -6,6 +6,7 @@ public partial class UndergroundSpawn : MonoBehaviour
     public Vector3 dir=new Vector3(0, -1,0);
 	public int speed=5;
 	public float time=2;
+	float endTime;
 
 	void Start()
 	{

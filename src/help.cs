@@ -3,6 +3,9 @@ using UnityEngine;
 [System.Serializable]
 public partial class help : MonoBehaviour {
    
+    public GUISkin guiSkin;
+    public Texture Menu;
+   
     void OnGUI () {
     
         if(guiSkin) {GUI.skin=guiSkin;}
