@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class GUI_MainMenu : MonoBehaviour {
+public class GUI_MainMenu : MonoBehaviour {
     
     public GUISkin guiSkin;
     public Texture Title, Menu;

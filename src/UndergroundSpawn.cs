@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class UndergroundSpawn : MonoBehaviour
+public class UndergroundSpawn : MonoBehaviour
 {
     public Vector3 dir=new Vector3(0, -1,0);
 	public int speed=5;

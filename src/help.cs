@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class help : MonoBehaviour {
+public class help : MonoBehaviour {
    
     public GUISkin guiSkin;
     public Texture Menu;
